@@ -267,12 +267,12 @@ namespace DrabeRoOpenPro
                             for (int i = 0; i < age.quantite; i++) {
                                 BookingRoomGuest paxInfo = new BookingRoomGuest();
 
-                                // Only "Adulte" and "Personne" count as adult (0); any other age
-                                // label counts as 1.
+                                // Only "Adulte" and "Personne" count as ADULT (0); any other age
+                                // label counts as CHILD (1).
                                 if (age.intitule == "Adulte" || age.intitule == "Personne") {
-                                    paxInfo.ageRange = 0;                                
+                                    paxInfo.ageRange = BookingRoomGuestAgeRange.ADULT;                                
                                 } else {
-                                    paxInfo.ageRange = 1;
+                                    paxInfo.ageRange = BookingRoomGuestAgeRange.CHILD;
                                 }
                                 paxes.Add(paxInfo);
                             }                         
@@ -282,7 +282,7 @@ namespace DrabeRoOpenPro
                         // breakdown is short.
                         for (int i = paxes.Count; i < hebergement.pax.nbPers; i++) {
                             BookingRoomGuest paxInfo = new BookingRoomGuest();
-                            paxInfo.ageRange = 0;
+                            paxInfo.ageRange = BookingRoomGuestAgeRange.ADULT;
                             paxes.Add(paxInfo);
                         }
 

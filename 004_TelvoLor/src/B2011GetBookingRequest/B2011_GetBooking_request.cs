@@ -106,4 +106,28 @@ namespace B2011GetBookingRequest
             }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public partial class messageBookings
+    {
+
+        private string hotelIdField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string hotelId
+        {
+            get
+            {
+                return this.hotelIdField;
+            }
+            set
+            {
+                this.hotelIdField = value;
+            }
+        }
+    }
 }
