@@ -1,5 +1,4 @@
 using Peldevio;
-using semuraifw.app;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,12 +90,9 @@ namespace DrabeRoPeldevio
                         bookingGuests.Add(bookingGuest);
                     }
                     // The named guest counts as one adult, so only the remaining adults are added
-                    // without names. The bound reads the list count before each pass, which grows
-                    // as guests are added, so with 3 adults and a named guest the loop runs once
-                    // and yields 2 adults in total. With no named guest and 3 adults it stops
-                    // after 2 passes for the same reason. When adults is zero or less, no unnamed
-                    // adults are added.
-                    for (int i = 0; i < (room.adults - bookingGuests.Count); i++)
+                    // without names: with 3 adults and a named guest the room holds 3 adults.
+                    // When adults is zero or less, no unnamed adults are added.
+                    for (int i = bookingGuests.Count; i < room.adults; i++)
                     {
                         B2011GetBookingResponse.BookingRoomGuest bookingGuest = new B2011GetBookingResponse.BookingRoomGuest();
                         bookingGuest.ageRange = B2011GetBookingResponse.BookingRoomGuestAgeRange.ADULT;

@@ -283,6 +283,7 @@ namespace DrabeRoPeldevio
                 // The loop runs until the first response sets the real page count from its
                 // pagination data.
                 int pageCount = int.MaxValue;
+                var bookings = new List<B2011GetBookingResponse.Booking>();
                 while (page <= pageCount)
                 {
                     try
@@ -315,8 +316,6 @@ namespace DrabeRoPeldevio
                         // propagates to the outer catch instead of retrying the same page.
                         page++;
 
-                        var bookings = new List<B2011GetBookingResponse.Booking>();
-
                         if (reservationResponse.reservations != null)
                         {
                             foreach (var r in reservationResponse.reservations)
@@ -327,8 +326,8 @@ namespace DrabeRoPeldevio
 
                             if (bookings.Any())
                             {
-                                // This array is rebuilt for each page that has reservations, so it
-                                // holds the bookings of the last such page.
+                                // This array is rebuilt for each page that has reservations, from
+                                // the bookings of all pages read so far.
                                 response.bookings = new B2011GetBookingResponse.Bookings[] { new B2011GetBookingResponse.Bookings() };
                                 response.bookings[0].booking = bookings.ToArray();
                             }

@@ -165,4 +165,58 @@ namespace Peldevio
         public string @internal { get; set; }
         public string billing { get; set; }
     }
+
+    public class Pagination
+    {
+        public int pageCount { get; set; }
+    }
+
+    public class Reservation
+    {
+        public int id { get; set; }
+        public string reference { get; set; }
+        public string channel { get; set; }
+        public string ota_reference { get; set; }
+        public string status { get; set; }
+        public DateTime createdAt { get; set; }
+        public DateTime updatedAt { get; set; }
+        public string currency { get; set; }
+        public decimal price { get; set; }
+        public int adults { get; set; }
+        public int children { get; set; }
+        public string arrivalTime { get; set; }
+        public string firstName { get; set; }
+        public string lastName { get; set; }
+        public string email { get; set; }
+        public string telephone { get; set; }
+        public string address1 { get; set; }
+        public string address2 { get; set; }
+        public string city { get; set; }
+        public string zipCode { get; set; }
+        public string country { get; set; }
+        public Notes notes { get; set; }
+        public List<Transaction> transactions { get; set; }
+        public List<ReservationRoom> rooms { get; set; }
+    }
+
+    public class ReservationRoom
+    {
+        public int id { get; set; }
+        public RoomGuest guest { get; set; }
+        public int adults { get; set; }
+        public int children { get; set; }
+        public int infants { get; set; }
+        public DateTime checkin { get; set; }
+        public DateTime checkout { get; set; }
+        public RatePlan ratePlan { get; set; }
+        public decimal price { get; set; }
+        public List<RoomDay> days { get; set; }
+        public List<ExtraProduct> extraproducts { get; set; }
+    }
+
+    public class RoomGuest
+    {
+        public string firstName { get; set; }
+        public string lastName { get; set; }
+    }
 }
