@@ -218,6 +218,7 @@ namespace TelvoLor
                 {
                     m.AvailStatusMessage = _asms.ToArray();
                     PmsXchangeService.MessageAcknowledgementType _mat = proxy.HotelAvailNotifRQ(header, rq);
+                    requestCount++;
                     foreach (object _item in _mat.Items)
                     {
                         if (_item is PmsXchangeService.WarningsType)
@@ -236,9 +237,9 @@ namespace TelvoLor
                         }
                     }
                 }
-                // requestCount counts only the sends made inside the loop, not the final one.
-                // Example: 250 days with a limit of 100 gives two sends in the loop and one at the
-                // end, and the warning reports 2.
+                // requestCount counts the sends made inside the loop and the final one. Example:
+                // 250 days with a limit of 100 gives two sends in the loop and one at the end, and
+                // the warning reports 3.
                 if (requestCount > 1)
                 {
                     wl.Add(new B2011UpdateInventoryResponse.messageWarning() { message = string.Format("availabilities updated in {0} requests", requestCount) });
