@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -33,6 +34,12 @@ public class StandIn : IDisposable
     public string Last(string prefix)
     {
         lock (lines) return lines.FindLast(l => l.StartsWith(prefix));
+    }
+
+    /// <summary>How many lines the stand-in printed that start with prefix.</summary>
+    public int Count(string prefix)
+    {
+        lock (lines) return lines.Count(l => l.StartsWith(prefix));
     }
 
     public void Dispose()

@@ -38,6 +38,11 @@ namespace DrabeRoGoogleAPI
 		/// always does the warm-up search.
 		/// </summary>
 		private static DateTimeOffset s_lastWarmUpDatetime;
+		/// <summary>
+		/// When DRABERO_GOOGLE_BASE_URI is set, both services and the token revocation are reached at
+		/// that address (a Google server on this machine); unset, Google's own addresses stay.
+		/// </summary>
+		private static string GoogleBaseUri => Environment.GetEnvironmentVariable("DRABERO_GOOGLE_BASE_URI");
 		
 
 		/// <summary>
@@ -154,7 +159,8 @@ namespace DrabeRoGoogleAPI
 						ClientId = clientID,
 						ClientSecret = clientsecret,
 					},
-					DataStore = new FileDataStore(FileDataStoreName, false)
+					DataStore = new FileDataStore(FileDataStoreName, false),
+					RevokeTokenUrl = GoogleBaseUri == null ? GoogleAuthConsts.RevokeTokenUrl : GoogleBaseUri + "revoke"
 				});
 
 			try
@@ -220,7 +226,8 @@ namespace DrabeRoGoogleAPI
 			PeopleServiceService service = new PeopleServiceService(new BaseClientService.Initializer
 			{
 				HttpClientInitializer = credential,
-				ApplicationName = ApplicationName
+				ApplicationName = ApplicationName,
+				BaseUri = GoogleBaseUri
 			});
 
 			// Gets the group id associated with the group
@@ -723,9 +730,12 @@ namespace DrabeRoGoogleAPI
 			GmailService service = new GmailService(new BaseClientService.Initializer()
 			{
 				HttpClientInitializer = credential,
-				ApplicationName = ApplicationName
+				ApplicationName = ApplicationName,
+				BaseUri = GoogleBaseUri
 			});
 
+			try
+			{
 			// Build a RFC822 email message. The MimeMessage class is part of the MimeKitLite Nuget package. 
 			System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
 
@@ -737,7 +747,7 @@ namespace DrabeRoGoogleAPI
 			if (!string.IsNullOrEmpty(to))
 			{
 				// Addresses may be separated by ';' or ','. An empty piece, such as one left by a
-				// trailing separator, makes Add throw, and that exception is not caught.
+				// trailing separator, makes Add throw, and its message is returned.
 				string[] temp = to.Split(new char[] { ';', ',' });
 				foreach (string to1 in temp)
 				{
@@ -762,7 +772,7 @@ namespace DrabeRoGoogleAPI
 			if (!string.IsNullOrEmpty(attachments))
 			{
 				// Attachment paths are separated by '|'. A missing file throws before the draft is
-				// created, outside the try block.
+				// created, and its message is returned.
 				string[] temp = attachments.Split(new char[] { '|' });
 				foreach (string attachment in temp)
 				{
@@ -789,8 +799,6 @@ namespace DrabeRoGoogleAPI
 			Google.Apis.Gmail.v1.Data.Draft draft = new Draft();
 			draft.Message = gmailmessage;
 
-			try
-			{
 				Google.Apis.Gmail.v1.Data.Draft d = service.Users.Drafts.Create(draft, "me").Execute();
 				if (open)
 				{
