@@ -764,10 +764,6 @@ namespace TelvoLor.PmsXchangeService
     public class OTA_ResRetrieveRS : INotifyPropertyChanged
     {
         private object[] itemsField;
-        private string echoTokenField;
-        private DateTime timeStampField;
-        private bool timeStampSpecifiedField;
-        private decimal versionField;
 
         [XmlElement("Errors", typeof(ErrorsType), Order = 0)]
         [XmlElement("ReservationsList", typeof(OTA_ResRetrieveRSReservationsList), Order = 0)]
@@ -780,50 +776,6 @@ namespace TelvoLor.PmsXchangeService
             {
                 this.itemsField = value;
                 this.RaisePropertyChanged("Items");
-            }
-        }
-
-        [XmlAttribute]
-        public string EchoToken
-        {
-            get { return this.echoTokenField; }
-            set
-            {
-                this.echoTokenField = value;
-                this.RaisePropertyChanged("EchoToken");
-            }
-        }
-
-        [XmlAttribute]
-        public DateTime TimeStamp
-        {
-            get { return this.timeStampField; }
-            set
-            {
-                this.timeStampField = value;
-                this.RaisePropertyChanged("TimeStamp");
-            }
-        }
-
-        [XmlIgnore]
-        public bool TimeStampSpecified
-        {
-            get { return this.timeStampSpecifiedField; }
-            set
-            {
-                this.timeStampSpecifiedField = value;
-                this.RaisePropertyChanged("TimeStampSpecified");
-            }
-        }
-
-        [XmlAttribute]
-        public decimal Version
-        {
-            get { return this.versionField; }
-            set
-            {
-                this.versionField = value;
-                this.RaisePropertyChanged("Version");
             }
         }
 
@@ -1780,7 +1732,6 @@ namespace TelvoLor.PmsXchangeService
     public class CountryNameType : INotifyPropertyChanged
     {
         private string codeField;
-        private string valueField;
 
         [XmlAttribute]
         public string Code
@@ -1790,17 +1741,6 @@ namespace TelvoLor.PmsXchangeService
             {
                 this.codeField = value;
                 this.RaisePropertyChanged("Code");
-            }
-        }
-
-        [XmlText]
-        public string Value
-        {
-            get { return this.valueField; }
-            set
-            {
-                this.valueField = value;
-                this.RaisePropertyChanged("Value");
             }
         }
 
