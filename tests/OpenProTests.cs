@@ -81,6 +81,11 @@ public class OpenProTests
         dossier.listeHebergement[0].tarif.typeTarif = null;
         var stay = BookingMappingHelper.Convert(dossier).rooms[0].stays.Single();
         Assert.Equal("2026-07-01>2026-07-04@100 Standard", stay.from + ">" + stay.to + "@" + stay.unitPrice + " " + stay.rateCode);
+
+        dossier.listeHebergement[0].tarif = null;
+        stay = BookingMappingHelper.Convert(dossier).rooms[0].stays.Single();
+        Assert.Equal("2026-07-01>2026-07-04@100", stay.from + ">" + stay.to + "@" + stay.unitPrice);
+        Assert.Null(stay.rateCode);
     }
 
     [Fact]
@@ -96,6 +101,12 @@ public class OpenProTests
         Assert.Empty(booking.rooms[1].extras);
         Assert.Equal(655m, booking.totalAmount);
         Assert.Equal(6, booking.paxCount);
+
+        dossier.listeSupplementGlobal = null;
+        dossier.listeHebergement[0].listeSupplementHebergement = null;
+        booking = BookingMappingHelper.Convert(dossier);
+        Assert.Empty(booking.rooms[0].extras);
+        Assert.Equal(640m, booking.totalAmount);
     }
 
     [Fact]

@@ -65,6 +65,10 @@ public class PeldevioTests : IClassFixture<PeldevioStandIn>
         proxy.EnsureLogin(stub.Url, "drabero", "secret", "", 0, 30000);
         Assert.Equal("POST /auth/refresh 200", stub.Last("POST /auth"));
         Assert.Single(GetBooking("501").Elements("bookings"));
+        // The token of that login serves no other login: this one logs in itself, and is refused.
+        var failure = XElement.Parse(proxy.GetBooking(stub.Url, "", 0, 30000, "<message><authentication login=\"intruder\" password=\"guess\" /><bookings hotelId=\"501\" /></message>")).Element("failure");
+        Assert.Equal("POST /auth/login 401", stub.Last("POST /auth"));
+        Assert.Contains("(401) Unauthorized", (string)failure.Attribute("message"));
     }
 
     [Fact]

@@ -738,6 +738,8 @@ namespace DrabeRoGoogleAPI
 			{
 			// Build a RFC822 email message. The MimeMessage class is part of the MimeKitLite Nuget package. 
 			System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
+			// The attachments are disposed when the try block is left, which closes their files.
+			using System.Net.Mail.AttachmentCollection attachmentFiles = m.Attachments;
 
 			if (!string.IsNullOrEmpty(from))
 			{

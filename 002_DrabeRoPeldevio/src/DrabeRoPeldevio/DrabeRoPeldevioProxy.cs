@@ -19,9 +19,10 @@ namespace DrabeRoPeldevio
     {
         /// <summary>
         /// One cached token is shared by every instance and every call in the process. It is kept
-        /// whatever url or login a later call passes.
+        /// only for the url and login it was obtained with; another url or login logs in again.
         /// </summary>
         static LoginResponse s_loginResponse = null;
+        static string s_loginKey = null;
         public DrabeRoPeldevioProxy()
 	    {
             // This sets TLS 1.2 for the whole process, not just this object. It runs each time an
@@ -169,8 +170,8 @@ namespace DrabeRoPeldevio
 
         /// <summary>
         /// This keeps the cached token usable for at least the next 30 seconds. It does a full
-        /// login when there is no token or the refresh token is about to expire. Otherwise it
-        /// refreshes only the access token.
+        /// login when there is no token for this url and login or the refresh token is about to
+        /// expire. Otherwise it refreshes only the access token.
         /// </summary>
         public void EnsureLogin(string url, string login, string password, string proxyServer, int proxyPort, int readTimeout)
         {
@@ -178,7 +179,7 @@ namespace DrabeRoPeldevio
             {
                 // The 30-second margin stops a token from expiring while the request that uses it
                 // is in flight.
-                if (s_loginResponse == null || s_loginResponse.refreshExpiresAt <= DateTime.UtcNow.AddSeconds(30))
+                if (s_loginResponse == null || s_loginKey != url + "\n" + login || s_loginResponse.refreshExpiresAt <= DateTime.UtcNow.AddSeconds(30))
                 {
                     var req = WebRequest.Create(url + "/auth/login") as HttpWebRequest;
                     if (!string.IsNullOrEmpty(proxyServer))
@@ -213,6 +214,7 @@ namespace DrabeRoPeldevio
                     // The whole cached response is replaced, so the refresh token and both expiry
                     // times come from this login.
                     s_loginResponse = new JavaScriptSerializer().Deserialize<LoginResponse>(responseString);
+                    s_loginKey = url + "\n" + login;
                 }
                 else if (s_loginResponse.accessExpiresAt <= DateTime.UtcNow.AddSeconds(30))
                 {

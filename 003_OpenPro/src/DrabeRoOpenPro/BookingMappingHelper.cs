@@ -98,12 +98,11 @@ namespace DrabeRoOpenPro
 
             result.currency = new string[] { dossier.devise };
 
-            // Requires listeSupplementHebergement and listeSupplementGlobal to be non-null here,
-            // although they are null-checked later. Example: a room at 200 with a 10 supplement,
-            // plus a 5 global extra, gives 215.
+            // A missing listeSupplementHebergement or listeSupplementGlobal adds nothing. Example:
+            // a room at 200 with a 10 supplement, plus a 5 global extra, gives 215.
             result.totalAmount = dossier.listeHebergement.Sum(s =>
-                 s.montant + s.listeSupplementHebergement.Sum(t => t.montant))
-                + dossier.listeSupplementGlobal.Sum(s => s.montant);
+                 s.montant + (s.listeSupplementHebergement?.Sum(t => t.montant) ?? 0))
+                + (dossier.listeSupplementGlobal?.Sum(s => s.montant) ?? 0);
 
             // Booking via Open System avec carte de crédit
             if (dossier.transaction.type == "OpenSystem" && dossier.transaction.transactionOpenSystem != null
@@ -196,9 +195,8 @@ namespace DrabeRoOpenPro
                     var stayList = new System.Collections.Generic.List<BookingRoomStay>();
 
                     // Prefers per-day prices when present. Otherwise a single stay covers the
-                    // whole sejour at montantUnitaire. hebergement.tarif is dereferenced here
-                    // before the null check further down.
-                    if (hebergement.tarif.typeTarif != null && hebergement.tarif.typeTarif.detailPrix != null
+                    // whole sejour at montantUnitaire, also when hebergement.tarif is missing.
+                    if (hebergement.tarif?.typeTarif != null && hebergement.tarif.typeTarif.detailPrix != null
                         && hebergement.tarif.typeTarif.detailPrix.prixParJour != null && hebergement.tarif.typeTarif.detailPrix.prixParJour.jours != null
                         && hebergement.tarif.typeTarif.detailPrix.prixParJour.jours.Any())
                     {
