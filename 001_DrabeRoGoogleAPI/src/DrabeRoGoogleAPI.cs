@@ -736,70 +736,70 @@ namespace DrabeRoGoogleAPI
 
 			try
 			{
-			// Build a RFC822 email message. The MimeMessage class is part of the MimeKitLite Nuget package. 
-			System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
-			// The attachments are disposed when the try block is left, which closes their files.
-			using System.Net.Mail.AttachmentCollection attachmentFiles = m.Attachments;
+				// Build a RFC822 email message. The MimeMessage class is part of the MimeKitLite Nuget package. 
+				System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
+				// The attachments are disposed when the try block is left, which closes their files.
+				using System.Net.Mail.AttachmentCollection attachmentFiles = m.Attachments;
 
-			if (!string.IsNullOrEmpty(from))
-			{
-				m.From = new MailAddress(from);
-			}
-
-			if (!string.IsNullOrEmpty(to))
-			{
-				// Addresses may be separated by ';' or ','. An empty piece, such as one left by a
-				// trailing separator, makes Add throw, and its message is returned.
-				string[] temp = to.Split(new char[] { ';', ',' });
-				foreach (string to1 in temp)
+				if (!string.IsNullOrEmpty(from))
 				{
-					m.To.Add(to1);
+					m.From = new MailAddress(from);
 				}
-			}
 
-			if (!string.IsNullOrEmpty(replyto))
-			{
-				m.ReplyToList.Add(replyto);
-			}
-			else if (!string.IsNullOrEmpty(from))
-			{
-				// When no reply address is given, replies go to the sender.
-				m.ReplyToList.Add(from);
-			}
-
-			m.Subject = subject;
-			m.Body = body;
-			m.IsBodyHtml = isBodyHtml;
-
-			if (!string.IsNullOrEmpty(attachments))
-			{
-				// Attachment paths are separated by '|'. A missing file throws before the draft is
-				// created, and its message is returned.
-				string[] temp = attachments.Split(new char[] { '|' });
-				foreach (string attachment in temp)
+				if (!string.IsNullOrEmpty(to))
 				{
-					m.Attachments.Add(new System.Net.Mail.Attachment(attachment));
+					// Addresses may be separated by ';' or ','. An empty piece, such as one left by a
+					// trailing separator, makes Add throw, and its message is returned.
+					string[] temp = to.Split(new char[] { ';', ',' });
+					foreach (string to1 in temp)
+					{
+						m.To.Add(to1);
+					}
 				}
-			}
 
-			// https://developers.google.com/gmail/api/guides/creating_drafts
-			MimeMessage mimeMessage = MimeMessage.CreateFromMailMessage(m);
-			MemoryStream stream = new MemoryStream();
-			mimeMessage.WriteTo(stream);
+				if (!string.IsNullOrEmpty(replyto))
+				{
+					m.ReplyToList.Add(replyto);
+				}
+				else if (!string.IsNullOrEmpty(from))
+				{
+					// When no reply address is given, replies go to the sender.
+					m.ReplyToList.Add(from);
+				}
 
-			// The stream is rewound so that the reader starts at the first byte of the written
-			// message.
-			stream.Position = 0;
-			StreamReader reader = new StreamReader(stream);
-			string content = reader.ReadToEnd();
+				m.Subject = subject;
+				m.Body = body;
+				m.IsBodyHtml = isBodyHtml;
 
-			Google.Apis.Gmail.v1.Data.Message gmailmessage = new Message()
-			{
-				Raw = Encode(content)
-			};
+				if (!string.IsNullOrEmpty(attachments))
+				{
+					// Attachment paths are separated by '|'. A missing file throws before the draft is
+					// created, and its message is returned.
+					string[] temp = attachments.Split(new char[] { '|' });
+					foreach (string attachment in temp)
+					{
+						m.Attachments.Add(new System.Net.Mail.Attachment(attachment));
+					}
+				}
 
-			Google.Apis.Gmail.v1.Data.Draft draft = new Draft();
-			draft.Message = gmailmessage;
+				// https://developers.google.com/gmail/api/guides/creating_drafts
+				MimeMessage mimeMessage = MimeMessage.CreateFromMailMessage(m);
+				MemoryStream stream = new MemoryStream();
+				mimeMessage.WriteTo(stream);
+
+				// The stream is rewound so that the reader starts at the first byte of the written
+				// message.
+				stream.Position = 0;
+				StreamReader reader = new StreamReader(stream);
+				string content = reader.ReadToEnd();
+
+				Google.Apis.Gmail.v1.Data.Message gmailmessage = new Message()
+				{
+					Raw = Encode(content)
+				};
+
+				Google.Apis.Gmail.v1.Data.Draft draft = new Draft();
+				draft.Message = gmailmessage;
 
 				Google.Apis.Gmail.v1.Data.Draft d = service.Users.Drafts.Create(draft, "me").Execute();
 				if (open)
