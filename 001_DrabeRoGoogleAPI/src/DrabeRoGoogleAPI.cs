@@ -58,15 +58,13 @@ namespace DrabeRoGoogleAPI
 			currentDomain.AssemblyResolve += (sender, args) =>
 			{
 				string executingAssemblyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-				string path2 = Path.Combine(executingAssemblyPath, "GoogleApi", new AssemblyName(args.Name).Name + ".dll");
-				if (!File.Exists(path2))
+				string assemblyPath = Path.Combine(executingAssemblyPath, "GoogleApi", new AssemblyName(args.Name).Name + ".dll");
+				if (!File.Exists(assemblyPath))
 				{
 					return null;
 				}
 
-				Assembly assembly = Assembly.LoadFrom(path2);
-
-				return assembly;
+				return Assembly.LoadFrom(assemblyPath);
 			};
 		}
 
@@ -237,9 +235,8 @@ namespace DrabeRoGoogleAPI
 				try
 				{
 					// Retrieves group identifier in google contacts associated with application
-					string groupName = folder;
-					Google.Apis.PeopleService.v1.ContactGroupsResource baseContactService = new ContactGroupsResource(service);
-					Google.Apis.PeopleService.v1.ContactGroupsResource.ListRequest listRequest = baseContactService.List();
+					ContactGroupsResource contactGroups = new ContactGroupsResource(service);
+					ContactGroupsResource.ListRequest listRequest = contactGroups.List();
 
 					ListContactGroupsResponse groups = Retry.Do(
 						() => listRequest.Execute(),
@@ -248,15 +245,15 @@ namespace DrabeRoGoogleAPI
 
 					// The match is on FormattedName, but a new group is created with Name. A group
 					// whose two names differ is never matched and is created again.
-					Google.Apis.PeopleService.v1.Data.ContactGroup group = groups.ContactGroups.FirstOrDefault(s => s.FormattedName == folder);
+					ContactGroup group = groups.ContactGroups.FirstOrDefault(s => s.FormattedName == folder);
 
 					if (group == null)
 					{
 						// Create the group if it does not existe
-						Google.Apis.PeopleService.v1.Data.ContactGroup createdGroup = new Google.Apis.PeopleService.v1.Data.ContactGroup();
-						createdGroup.Name = groupName;
+						ContactGroup createdGroup = new ContactGroup();
+						createdGroup.Name = folder;
 
-						Google.Apis.PeopleService.v1.ContactGroupsResource.CreateRequest request = baseContactService.Create(
+						ContactGroupsResource.CreateRequest request = contactGroups.Create(
 							new CreateContactGroupRequest
 							{
 								ContactGroup = createdGroup
@@ -336,7 +333,7 @@ namespace DrabeRoGoogleAPI
 				if (DateTimeOffset.Now - s_lastWarmUpDatetime >= TimeSpan.FromSeconds(15))
 				{
 					contactRequest.Query = string.Empty;
-					SearchResponse response = Retry.Do(
+					Retry.Do(
 						() => contactRequest.Execute(),
 						TimeSpan.FromSeconds(1),
 						4);
@@ -549,15 +546,15 @@ namespace DrabeRoGoogleAPI
 
 			// The contact is added to the group only when it is not already a member, so
 			// memberships in other groups are kept.
-			Membership membyObjEntry = personToSave.Memberships.FirstOrDefault(s => s.ContactGroupMembership.ContactGroupResourceName == groupId);
-			if (membyObjEntry == null)
+			Membership membership = personToSave.Memberships.FirstOrDefault(s => s.ContactGroupMembership.ContactGroupResourceName == groupId);
+			if (membership == null)
 			{
-				membyObjEntry = new Membership();
-				membyObjEntry.ContactGroupMembership = new ContactGroupMembership
+				membership = new Membership();
+				membership.ContactGroupMembership = new ContactGroupMembership
 				{
 					ContactGroupResourceName = groupId
 				};
-				personToSave.Memberships.Add(membyObjEntry);
+				personToSave.Memberships.Add(membership);
 			}
 
 			// https://developers.google.com/google-apps/contacts/v3/#address_element
@@ -619,7 +616,7 @@ namespace DrabeRoGoogleAPI
 				}
 
 				// https://developers.google.com/google-apps/contacts/v3/#birthday_elements
-				personToSave.Birthdays[0].Date = new Google.Apis.PeopleService.v1.Data.Date
+				personToSave.Birthdays[0].Date = new Date
 				{
 					Day = birthday.Day,
 					Month = birthday.Month,
@@ -647,14 +644,14 @@ namespace DrabeRoGoogleAPI
 			{
 				if (isNew)
 				{
-					BatchCreateContactsRequest request2 = new BatchCreateContactsRequest();
-					request2.Contacts = new List<ContactToCreate>();
-					request2.Contacts.Add(new ContactToCreate
+					BatchCreateContactsRequest createRequest = new BatchCreateContactsRequest();
+					createRequest.Contacts = new List<ContactToCreate>();
+					createRequest.Contacts.Add(new ContactToCreate
 					{
 						ContactPerson = personToSave
 					});
 
-					PeopleResource.BatchCreateContactsRequest batch = service.People.BatchCreateContacts(request2);
+					PeopleResource.BatchCreateContactsRequest batch = service.People.BatchCreateContacts(createRequest);
 
 					Retry.Do(
 						() => batch.Execute(),
@@ -663,16 +660,16 @@ namespace DrabeRoGoogleAPI
 				}
 				else
 				{
-					BatchUpdateContactsRequest request2 = new BatchUpdateContactsRequest();
+					BatchUpdateContactsRequest updateRequest = new BatchUpdateContactsRequest();
 					// The update mask must match the read mask used in the search, so fields that
 					// were read back are written back unchanged.
-					request2.UpdateMask = "addresses,biographies,birthdays,emailAddresses,memberships,names,nicknames,organizations,phoneNumbers";
-					request2.Contacts = new Dictionary<string, Person>();
+					updateRequest.UpdateMask = "addresses,biographies,birthdays,emailAddresses,memberships,names,nicknames,organizations,phoneNumbers";
+					updateRequest.Contacts = new Dictionary<string, Person>();
 					// The key is the resource name returned by the search, which is present only
 					// for existing contacts.
-					request2.Contacts.Add(personToSave.ResourceName, personToSave);
+					updateRequest.Contacts.Add(personToSave.ResourceName, personToSave);
 
-					PeopleResource.BatchUpdateContactsRequest batch = service.People.BatchUpdateContacts(request2);
+					PeopleResource.BatchUpdateContactsRequest batch = service.People.BatchUpdateContacts(updateRequest);
 
 					Retry.Do(
 						() => batch.Execute(),
@@ -736,7 +733,7 @@ namespace DrabeRoGoogleAPI
 
 			try
 			{
-				// Build a RFC822 email message. The MimeMessage class is part of the MimeKitLite Nuget package. 
+				// Build a RFC822 email message. The MimeMessage class is part of the MimeKit Nuget package. 
 				System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
 				// The attachments are disposed when the try block is left, which closes their files.
 				using System.Net.Mail.AttachmentCollection attachmentFiles = m.Attachments;
@@ -750,10 +747,10 @@ namespace DrabeRoGoogleAPI
 				{
 					// Addresses may be separated by ';' or ','. An empty piece, such as one left by a
 					// trailing separator, makes Add throw, and its message is returned.
-					string[] temp = to.Split(new char[] { ';', ',' });
-					foreach (string to1 in temp)
+					string[] addresses = to.Split(new char[] { ';', ',' });
+					foreach (string address in addresses)
 					{
-						m.To.Add(to1);
+						m.To.Add(address);
 					}
 				}
 
@@ -775,8 +772,8 @@ namespace DrabeRoGoogleAPI
 				{
 					// Attachment paths are separated by '|'. A missing file throws before the draft is
 					// created, and its message is returned.
-					string[] temp = attachments.Split(new char[] { '|' });
-					foreach (string attachment in temp)
+					string[] paths = attachments.Split(new char[] { '|' });
+					foreach (string attachment in paths)
 					{
 						m.Attachments.Add(new System.Net.Mail.Attachment(attachment));
 					}
@@ -793,20 +790,20 @@ namespace DrabeRoGoogleAPI
 				StreamReader reader = new StreamReader(stream);
 				string content = reader.ReadToEnd();
 
-				Google.Apis.Gmail.v1.Data.Message gmailmessage = new Message()
+				Message gmailmessage = new Message()
 				{
 					Raw = Encode(content)
 				};
 
-				Google.Apis.Gmail.v1.Data.Draft draft = new Draft();
+				Draft draft = new Draft();
 				draft.Message = gmailmessage;
 
-				Google.Apis.Gmail.v1.Data.Draft d = service.Users.Drafts.Create(draft, "me").Execute();
+				Draft createdDraft = service.Users.Drafts.Create(draft, "me").Execute();
 				if (open)
 				{
 					// The draft is opened in the browser by its thread id, in the first signed-in
 					// account (u/0).
-					System.Diagnostics.Process.Start("https://mail.google.com/mail/ca/u/0/#drafts/" + d.Message.ThreadId);
+					System.Diagnostics.Process.Start("https://mail.google.com/mail/ca/u/0/#drafts/" + createdDraft.Message.ThreadId);
 				}
 			}
 			catch (Google.GoogleApiException e)
