@@ -162,7 +162,7 @@ namespace DrabeRoPeldevio
                             B2011GetBookingResponse.BookingRoomExtra bookingExtra = new B2011GetBookingResponse.BookingRoomExtra();
                             // Spreads the total across units, so 30 for a quantity of 3 gives 10.
                             // A quantity of zero throws.
-                            bookingExtra.unitPrice = extra.priceTotal / (decimal)extra.quantity;
+                            bookingExtra.unitPrice = extra.priceTotal / extra.quantity;
                             bookingExtra.quantity = extra.quantity;
                             bookingExtra.inclusive = (extra.included == true ? 1 : 0);
                             // The external id is used when present; otherwise the display name

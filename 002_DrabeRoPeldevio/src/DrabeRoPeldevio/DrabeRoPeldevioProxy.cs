@@ -111,7 +111,7 @@ namespace DrabeRoPeldevio
                 using (StreamWriter writer = new StreamWriter(req.GetRequestStream()))
                 {
                     string json = new JavaScriptSerializer().Serialize(calendarRequest);
-                    writer.Write(string.Format("{0}", json));
+                    writer.Write(json);
                 }
                 var res = req.GetResponse() as HttpWebResponse;
                 String responseString;
@@ -143,7 +143,7 @@ namespace DrabeRoPeldevio
             {
                 // Only error statuses that return a body reach here. The body is read as
                 // FailedError and reported as a single failure.
-                using (var reader = new StreamReader(((HttpWebResponse)ex.Response).GetResponseStream()))
+                using (var reader = new StreamReader(ex.Response.GetResponseStream()))
                 {
                     var responseString = reader.ReadToEnd();
                     var errorResponse = new JavaScriptSerializer().Deserialize<FailedError>(responseString);
@@ -199,7 +199,7 @@ namespace DrabeRoPeldevio
                     using (StreamWriter writer = new StreamWriter(req.GetRequestStream()))
                     {
                         string json = new JavaScriptSerializer().Serialize(loginRequest);
-                        writer.Write(string.Format("{0}", json));
+                        writer.Write(json);
                     }
 
                     var res = req.GetResponse() as HttpWebResponse;
@@ -237,7 +237,7 @@ namespace DrabeRoPeldevio
                     using (StreamWriter writer = new StreamWriter(req.GetRequestStream()))
                     {
                         string json = new JavaScriptSerializer().Serialize(refreshRequest);
-                        writer.Write(string.Format("{0}", json));
+                        writer.Write(json);
                     }
 
                     var res = req.GetResponse() as HttpWebResponse;
@@ -311,7 +311,7 @@ namespace DrabeRoPeldevio
                         }
                         res.Close();
 
-                        var reservationResponse = new JavaScriptSerializer().Deserialize<Peldevio.ReservationsResponse>(responseString);
+                        var reservationResponse = new JavaScriptSerializer().Deserialize<ReservationsResponse>(responseString);
                         // A page count of 0 or 1 ends the loop after this first page.
                         pageCount = reservationResponse.pagination.pageCount;
                         // The page number goes up before mapping, so an error while mapping
@@ -337,7 +337,7 @@ namespace DrabeRoPeldevio
                     }
                     catch (WebException ex) when (ex.Response != null)
                     {
-                        using (var reader = new StreamReader(((HttpWebResponse)ex.Response).GetResponseStream()))
+                        using (var reader = new StreamReader(ex.Response.GetResponseStream()))
                         {
                             var responseString = reader.ReadToEnd();
                             var errorResponse = new JavaScriptSerializer().Deserialize<FailedError>(responseString);
@@ -404,15 +404,15 @@ namespace DrabeRoPeldevio
                         req.ContentType = "application/json";
                         req.Headers["Authorization"] = String.Format("Bearer {0}", s_loginResponse.accessToken);
 
-                        var request1 = new ConfirmReceptionRequest();
+                        var confirmReceptionRequest = new ConfirmReceptionRequest();
                         // The hotelId is parsed again for each booking. A non-numeric value throws
                         // on the first booking and is reported by the outer catch.
-                        request1.hotelId = Int32.Parse(request.bookingConfirmations.hotelId);
+                        confirmReceptionRequest.hotelId = Int32.Parse(request.bookingConfirmations.hotelId);
 
                         using (StreamWriter writer = new StreamWriter(req.GetRequestStream()))
                         {
-                            string json = new JavaScriptSerializer().Serialize(request1);
-                            writer.Write(string.Format("{0}", json));
+                            string json = new JavaScriptSerializer().Serialize(confirmReceptionRequest);
+                            writer.Write(json);
                         }
 
                         var res = req.GetResponse() as HttpWebResponse;
@@ -425,7 +425,7 @@ namespace DrabeRoPeldevio
                     }
                     catch (WebException ex) when (ex.Response != null)
                     {
-                        using (var reader = new StreamReader(((HttpWebResponse)ex.Response).GetResponseStream()))
+                        using (var reader = new StreamReader(ex.Response.GetResponseStream()))
                         {
                             var responseString = reader.ReadToEnd();
 
