@@ -1,6 +1,7 @@
 using B2011GetBookingResponse;
 using OpenPro;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
@@ -15,7 +16,7 @@ namespace DrabeRoOpenPro
         /// </summary>
         public static Booking Convert(Dossier dossier)
         {
-            Booking result = new B2011GetBookingResponse.Booking();
+            Booking result = new Booking();
             result.customer = new BookingCustomer();
 
             result.id = dossier.cleDossier.idDossier.ToString();
@@ -27,33 +28,33 @@ namespace DrabeRoOpenPro
 
                 if (dossier.transaction.transactionOpenSystem.distributeur != null)
                 {
-                    var str = dossier.transaction.transactionOpenSystem.distributeur.domaine;
+                    var origin = dossier.transaction.transactionOpenSystem.distributeur.domaine;
 
                     // Cuts the domain at the first "." or "-", whichever comes first. If a
                     // TLD-like suffix remains after that cut, it is then re-appended. Example:
                     // "shop-a.example.com" gives "shop" + ".com" = "shop.com".
-                    var firstDot = str.IndexOf(".");
-                    var firstDash = str.IndexOf("-");
+                    var firstSeparator = origin.IndexOf(".");
+                    var firstDash = origin.IndexOf("-");
 
-                    if (firstDash != -1 && firstDash < firstDot)
+                    if (firstDash != -1 && firstDash < firstSeparator)
                     {
-                        firstDot = firstDash;
+                        firstSeparator = firstDash;
                     }
 
-                    if (firstDot != -1)
+                    if (firstSeparator != -1)
                     {
-                        str = str.Substring(0, firstDot);
+                        origin = origin.Substring(0, firstSeparator);
                     }
 
                     // Uses the original domain, so the suffix is found even when the cut above was
                     // at a dash.
                     var lastDot = dossier.transaction.transactionOpenSystem.distributeur.domaine.LastIndexOf(".");
-                    if (lastDot != -1 && lastDot > firstDot)
+                    if (lastDot != -1 && lastDot > firstSeparator)
                     {
-                        str += dossier.transaction.transactionOpenSystem.distributeur.domaine.Substring(lastDot);
+                        origin += dossier.transaction.transactionOpenSystem.distributeur.domaine.Substring(lastDot);
                     }
 
-                    result.origin = str;
+                    result.origin = origin;
 
                     if (!String.IsNullOrEmpty(dossier.transaction.transactionOpenSystem.idTransaction))
                     {
@@ -179,7 +180,7 @@ namespace DrabeRoOpenPro
                 result.customer.contact.fax = dossier.contact.fax;
             }
 
-            var rooms = new System.Collections.Generic.List<BookingRoom>();
+            var rooms = new List<BookingRoom>();
 
             if (dossier.listeHebergement != null && dossier.listeHebergement.Any())
             {
@@ -192,7 +193,7 @@ namespace DrabeRoOpenPro
 
                     room.id = hebergement.cleHebergement.idHebergement.ToString();
 
-                    var stayList = new System.Collections.Generic.List<BookingRoomStay>();
+                    var stayList = new List<BookingRoomStay>();
 
                     // Prefers per-day prices when present. Otherwise a single stay covers the
                     // whole sejour at montantUnitaire, also when hebergement.tarif is missing.
@@ -242,7 +243,7 @@ namespace DrabeRoOpenPro
                     room.stays = stayList.ToArray();
                     room.comment = hebergement.remarques;
 
-                    var roomExtras = new System.Collections.Generic.List<BookingRoomExtra>();
+                    var roomExtras = new List<BookingRoomExtra>();
                     if (hebergement.listeSupplementHebergement != null)
                     {
                         foreach (var supplementHebergement in hebergement.listeSupplementHebergement)
@@ -258,7 +259,7 @@ namespace DrabeRoOpenPro
                     }
                     room.extras = roomExtras.ToArray();
 
-                    var paxes = new System.Collections.Generic.List<BookingRoomGuest>();
+                    var paxes = new List<BookingRoomGuest>();
                     if (hebergement.pax != null) // La plupart des backends sendent les infos des paxes uniquement pour des réservations de dernière minute
                     {                       
                         foreach (ListeAge age in hebergement.pax.listeAge) {
@@ -294,7 +295,7 @@ namespace DrabeRoOpenPro
                 }
             
                 if (dossier.listeSupplementGlobal != null) {
-                    var globalExtras = new System.Collections.Generic.List<BookingRoomExtra>();
+                    var globalExtras = new List<BookingRoomExtra>();
                     foreach (var supplementGlobal in dossier.listeSupplementGlobal) {
                         var extra = new BookingRoomExtra();
                         extra.extraCode = supplementGlobal.nom;
