@@ -20,11 +20,11 @@ namespace TelvoLor
         /// ReadTimeout is in milliseconds and is used for both send and receive. Message size and
         /// name table quotas are raised to their maximum so that large responses are not rejected.
         /// </summary>
-        private PmsXchangeService.PmsXchangeServiceClient GetServiceProxy(string url, string proxyServer, int proxyPort, int ReadTimeout)
+        private PmsXchangeService.PmsXchangeServiceClient GetServiceProxy(string url, string proxyServer, int proxyPort, int readTimeout)
         {
-            EndpointAddress ep = new EndpointAddress(url);
-            BasicHttpBinding wsHttpBinding = new BasicHttpBinding();
-            wsHttpBinding.ReaderQuotas.MaxNameTableCharCount = Int32.MaxValue;
+            EndpointAddress endpoint = new EndpointAddress(url);
+            BasicHttpBinding binding = new BasicHttpBinding();
+            binding.ReaderQuotas.MaxNameTableCharCount = Int32.MaxValue;
             // When a proxy server is given, the system default proxy is switched off and local
             // addresses also go through it. Without a positive port, the URI's default port is
             // used.
@@ -32,26 +32,26 @@ namespace TelvoLor
             {
                 if (proxyPort > 0)
                 {
-                    wsHttpBinding.ProxyAddress = new Uri(string.Format("http://{0}:{1}", proxyServer, proxyPort));
+                    binding.ProxyAddress = new Uri(string.Format("http://{0}:{1}", proxyServer, proxyPort));
                 }
                 else
                 {
-                    wsHttpBinding.ProxyAddress = new Uri(string.Format("http://{0}", proxyServer));
+                    binding.ProxyAddress = new Uri(string.Format("http://{0}", proxyServer));
                 }
-                wsHttpBinding.BypassProxyOnLocal = false;
-                wsHttpBinding.UseDefaultWebProxy = false;
+                binding.BypassProxyOnLocal = false;
+                binding.UseDefaultWebProxy = false;
             }
             // Transport security is turned on only for https URLs. A plain http URL would fail if
             // security were required.
             if(url.ToUpper().StartsWith("HTTPS"))
             {
-                wsHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
+                binding.Security.Mode = BasicHttpSecurityMode.Transport;
             }
 
-            wsHttpBinding.ReceiveTimeout = new TimeSpan(0, 0, 0, 0 , ReadTimeout);
-            wsHttpBinding.SendTimeout = new TimeSpan(0, 0, 0, 0, ReadTimeout);
-            wsHttpBinding.MaxReceivedMessageSize = Int32.MaxValue;
-            return new PmsXchangeService.PmsXchangeServiceClient(wsHttpBinding, ep);
+            binding.ReceiveTimeout = new TimeSpan(0, 0, 0, 0 , readTimeout);
+            binding.SendTimeout = new TimeSpan(0, 0, 0, 0, readTimeout);
+            binding.MaxReceivedMessageSize = Int32.MaxValue;
+            return new PmsXchangeService.PmsXchangeServiceClient(binding, endpoint);
         }
 
         /// <summary>
@@ -100,58 +100,58 @@ namespace TelvoLor
                 rq.TimeStamp = DateTime.Now;
                 rq.TimeStampSpecified = true;
 
-                PmsXchangeService.OTA_HotelAvailNotifRQAvailStatusMessages m = new PmsXchangeService.OTA_HotelAvailNotifRQAvailStatusMessages();
-                m.HotelCode = request.inventoryUpdate.hotelId;
-                rq.AvailStatusMessages = m;
+                PmsXchangeService.OTA_HotelAvailNotifRQAvailStatusMessages availStatusMessages = new PmsXchangeService.OTA_HotelAvailNotifRQAvailStatusMessages();
+                availStatusMessages.HotelCode = request.inventoryUpdate.hotelId;
+                rq.AvailStatusMessages = availStatusMessages;
 
-                List<PmsXchangeService.AvailStatusMessageType> _asms = new List<PmsXchangeService.AvailStatusMessageType>();
-                PmsXchangeService.AvailStatusMessageType _asm = null;
-                int? _availability = null;
-                DateTime? _date = null;
-                string _roomType = null;
+                List<PmsXchangeService.AvailStatusMessageType> statusMessages = new List<PmsXchangeService.AvailStatusMessageType>();
+                PmsXchangeService.AvailStatusMessageType statusMessage = null;
+                int? previousQuantity = null;
+                DateTime? previousDate = null;
+                string previousRoomType = null;
                 int batch = 0;
                 int requestCount = 0;
 
-                List<B2011UpdateInventoryResponse.messageWarning> wl = new List<B2011UpdateInventoryResponse.messageWarning>();
-                List<B2011UpdateInventoryResponse.messageFailure> fl = new List<B2011UpdateInventoryResponse.messageFailure>();
+                List<B2011UpdateInventoryResponse.messageWarning> warnings = new List<B2011UpdateInventoryResponse.messageWarning>();
+                List<B2011UpdateInventoryResponse.messageFailure> failures = new List<B2011UpdateInventoryResponse.messageFailure>();
 
                 // Rooms are ordered by id and their days by date string so that runs of equal
                 // availability sit next to each other and can be merged. The date strings sort
                 // correctly only because they use the zero-padded yyyy-MM-dd form.
-                foreach (B2011UpdateInventoryRequest.messageInventoryUpdateRoom _room in request.inventoryUpdate.room.OrderBy(r => r.id))
+                foreach (B2011UpdateInventoryRequest.messageInventoryUpdateRoom room in request.inventoryUpdate.room.OrderBy(r => r.id))
                 {
-                    foreach (B2011UpdateInventoryRequest.messageInventoryUpdateRoomAvailability _availabilities in _room.inventory.OrderBy(i => i.date))
+                    foreach (B2011UpdateInventoryRequest.messageInventoryUpdateRoomAvailability availability in room.inventory.OrderBy(i => i.date))
                     {
                         // Consecutive dates for the same room with the same quantity merge into
                         // one message by extending End. Example: room A at 5 on 2024-03-01, 03-02
                         // and 03-03 gives one range from 03-01 to 03-03, and a change to 4 on
                         // 03-04 starts a new message.
-                        if (_asm != null && _roomType == _room.id
-                            && _availability.HasValue && _availability == _availabilities.quantity
-                            && _date.HasValue && _date.Value.AddDays(1).Date == DateTime.ParseExact(_availabilities.date, "yyyy-MM-dd", System.Threading.Thread.CurrentThread.CurrentCulture).Date)
+                        if (statusMessage != null && previousRoomType == room.id
+                            && previousQuantity.HasValue && previousQuantity == availability.quantity
+                            && previousDate.HasValue && previousDate.Value.AddDays(1).Date == DateTime.ParseExact(availability.date, "yyyy-MM-dd", System.Threading.Thread.CurrentThread.CurrentCulture).Date)
                         {
-                            _asm.StatusApplicationControl.End = _availabilities.date;
+                            statusMessage.StatusApplicationControl.End = availability.date;
                         }
                         else
                         {
-                            if (_asm != null)
+                            if (statusMessage != null)
                             {
-                                _asms.Add(_asm);
-                                _asm = null;
+                                statusMessages.Add(statusMessage);
+                                statusMessage = null;
                             }
-                            _asm = new PmsXchangeService.AvailStatusMessageType();
-                            _asm.BookingLimit = _availabilities.quantity.ToString();
-                            _asm.StatusApplicationControl = new PmsXchangeService.StatusApplicationControlType();
-                            _asm.StatusApplicationControl.Start = _availabilities.date;
-                            _asm.StatusApplicationControl.End = _availabilities.date;
-                            _asm.StatusApplicationControl.InvTypeCode = _room.id;
+                            statusMessage = new PmsXchangeService.AvailStatusMessageType();
+                            statusMessage.BookingLimit = availability.quantity.ToString();
+                            statusMessage.StatusApplicationControl = new PmsXchangeService.StatusApplicationControlType();
+                            statusMessage.StatusApplicationControl.Start = availability.date;
+                            statusMessage.StatusApplicationControl.End = availability.date;
+                            statusMessage.StatusApplicationControl.InvTypeCode = room.id;
                         }
-                        _roomType = _room.id;
-                        _availability = _availabilities.quantity;
+                        previousRoomType = room.id;
+                        previousQuantity = availability.quantity;
                         // The previous date is kept parsed so the next day can be tested as
                         // exactly one day later. A date that does not match yyyy-MM-dd throws, and
                         // the whole call then reports a single PROXY failure.
-                        _date = DateTime.ParseExact(_availabilities.date, "yyyy-MM-dd", System.Threading.Thread.CurrentThread.CurrentCulture);
+                        previousDate = DateTime.ParseExact(availability.date, "yyyy-MM-dd", System.Threading.Thread.CurrentThread.CurrentCulture);
                         // The batch counter counts input days, not merged messages, so one request
                         // carries at most maxUpdatePerRequest days. When it is zero or negative,
                         // everything goes out in a single request at the end.
@@ -163,39 +163,39 @@ namespace TelvoLor
                             // across two requests.
                             if (batch >= maxUpdatePerRequest)
                             {
-                                if (_asm != null)
+                                if (statusMessage != null)
                                 {
-                                    _asms.Add(_asm);
-                                    _asm = null;
+                                    statusMessages.Add(statusMessage);
+                                    statusMessage = null;
                                 }
-                                m.AvailStatusMessage = _asms.ToArray();
-                                PmsXchangeService.MessageAcknowledgementType _mat_ = proxy.HotelAvailNotifRQ(header, rq);
-                                foreach (object _item in _mat_.Items)
+                                availStatusMessages.AvailStatusMessage = statusMessages.ToArray();
+                                PmsXchangeService.MessageAcknowledgementType acknowledgement = proxy.HotelAvailNotifRQ(header, rq);
+                                foreach (object item in acknowledgement.Items)
                                 {
-                                    if (_item is PmsXchangeService.WarningsType)
+                                    if (item is PmsXchangeService.WarningsType)
                                     {
-                                        foreach (PmsXchangeService.WarningType _warning in (_item as PmsXchangeService.WarningsType).Warning)
+                                        foreach (PmsXchangeService.WarningType warning in (item as PmsXchangeService.WarningsType).Warning)
                                         {
-                                            wl.Add(new B2011UpdateInventoryResponse.messageWarning() { message = _warning.Value });
+                                            warnings.Add(new B2011UpdateInventoryResponse.messageWarning() { message = warning.Value });
                                         }
                                     }
-                                    if (_item is PmsXchangeService.ErrorsType)
+                                    if (item is PmsXchangeService.ErrorsType)
                                     {
-                                        foreach (PmsXchangeService.ErrorType _error in (_item as PmsXchangeService.ErrorsType).Error)
+                                        foreach (PmsXchangeService.ErrorType error in (item as PmsXchangeService.ErrorsType).Error)
                                         {
-                                            fl.Add(new B2011UpdateInventoryResponse.messageFailure() { message = _error.Value });
+                                            failures.Add(new B2011UpdateInventoryResponse.messageFailure() { message = error.Value });
                                         }
                                     }
                                 }
                                 // The merge state is cleared after each send so that the next day
                                 // always starts a new message instead of extending one that has
                                 // already been sent.
-                                _asm = null;
-                                _availability = null;
-                                _date = null;
-                                _roomType = null;
+                                statusMessage = null;
+                                previousQuantity = null;
+                                previousDate = null;
+                                previousRoomType = null;
                                 batch = 0;
-                                _asms.Clear();
+                                statusMessages.Clear();
                                 // Each batch gets its own EchoToken and TimeStamp because the same
                                 // rq object is reused for every send.
                                 rq.EchoToken = System.Guid.NewGuid().ToString();
@@ -207,32 +207,32 @@ namespace TelvoLor
                 }
                 // The run still open after the loop has not been added yet. Without this step the
                 // last range would never be sent.
-                if (_asm != null)
+                if (statusMessage != null)
                 {
-                    _asms.Add(_asm);
-                    _asm = null;
+                    statusMessages.Add(statusMessage);
+                    statusMessage = null;
                 }
                 // When the input has no days, or the last batch ended exactly on the limit, no
                 // further request is made.
-                if (_asms.Any())
+                if (statusMessages.Any())
                 {
-                    m.AvailStatusMessage = _asms.ToArray();
-                    PmsXchangeService.MessageAcknowledgementType _mat = proxy.HotelAvailNotifRQ(header, rq);
+                    availStatusMessages.AvailStatusMessage = statusMessages.ToArray();
+                    PmsXchangeService.MessageAcknowledgementType acknowledgement = proxy.HotelAvailNotifRQ(header, rq);
                     requestCount++;
-                    foreach (object _item in _mat.Items)
+                    foreach (object item in acknowledgement.Items)
                     {
-                        if (_item is PmsXchangeService.WarningsType)
+                        if (item is PmsXchangeService.WarningsType)
                         {
-                            foreach (PmsXchangeService.WarningType _warning in (_item as PmsXchangeService.WarningsType).Warning)
+                            foreach (PmsXchangeService.WarningType warning in (item as PmsXchangeService.WarningsType).Warning)
                             {
-                                wl.Add(new B2011UpdateInventoryResponse.messageWarning() { message = _warning.Value });
+                                warnings.Add(new B2011UpdateInventoryResponse.messageWarning() { message = warning.Value });
                             }
                         }
-                        if (_item is PmsXchangeService.ErrorsType)
+                        if (item is PmsXchangeService.ErrorsType)
                         {
-                            foreach (PmsXchangeService.ErrorType _error in (_item as PmsXchangeService.ErrorsType).Error)
+                            foreach (PmsXchangeService.ErrorType error in (item as PmsXchangeService.ErrorsType).Error)
                             {
-                                fl.Add(new B2011UpdateInventoryResponse.messageFailure() { message = _error.Value });
+                                failures.Add(new B2011UpdateInventoryResponse.messageFailure() { message = error.Value });
                             }
                         }
                     }
@@ -242,10 +242,10 @@ namespace TelvoLor
                 // the warning reports 3.
                 if (requestCount > 1)
                 {
-                    wl.Add(new B2011UpdateInventoryResponse.messageWarning() { message = string.Format("availabilities updated in {0} requests", requestCount) });
+                    warnings.Add(new B2011UpdateInventoryResponse.messageWarning() { message = string.Format("availabilities updated in {0} requests", requestCount) });
                 }
-                response.warning = wl.ToArray();
-                response.failure = fl.ToArray();
+                response.warning = warnings.ToArray();
+                response.failure = failures.ToArray();
             }
             catch (Exception ex)
             {
@@ -335,38 +335,38 @@ namespace TelvoLor
                 }
                 else
                 {
-                    List<B2011GetBookingResponse.messageWarning> wl = new List<B2011GetBookingResponse.messageWarning>();
-                    List<B2011GetBookingResponse.messageFailure> fl = new List<B2011GetBookingResponse.messageFailure>();
+                    List<B2011GetBookingResponse.messageWarning> warnings = new List<B2011GetBookingResponse.messageWarning>();
+                    List<B2011GetBookingResponse.messageFailure> failures = new List<B2011GetBookingResponse.messageFailure>();
                     List<B2011GetBookingResponse.Booking> bookings = new List<B2011GetBookingResponse.Booking>();
                     // Bookings, warnings and errors can come back together as separate items of
                     // the same response, and each is collected independently.
-                    foreach (object _item in rs.Items)
+                    foreach (object item in rs.Items)
                     {
-                        if (_item is PmsXchangeService.OTA_ResRetrieveRSReservationsList && (_item as PmsXchangeService.OTA_ResRetrieveRSReservationsList).Items != null)
+                        if (item is PmsXchangeService.OTA_ResRetrieveRSReservationsList && (item as PmsXchangeService.OTA_ResRetrieveRSReservationsList).Items != null)
                         {
-                            foreach (PmsXchangeService.HotelReservationType _hotelReservation in (_item as PmsXchangeService.OTA_ResRetrieveRSReservationsList).Items.Where(res => res is PmsXchangeService.HotelReservationType))
+                            foreach (PmsXchangeService.HotelReservationType hotelReservation in (item as PmsXchangeService.OTA_ResRetrieveRSReservationsList).Items.Where(res => res is PmsXchangeService.HotelReservationType))
                             {
-                                B2011GetBookingResponse.Booking b = BookingMappingHelper.Convert(_hotelReservation, mode);
-                                bookings.Add(b);
+                                B2011GetBookingResponse.Booking booking = BookingMappingHelper.Convert(hotelReservation, mode);
+                                bookings.Add(booking);
                             }
                         }
-                        if (_item is PmsXchangeService.WarningsType)
+                        if (item is PmsXchangeService.WarningsType)
                         {
-                            foreach (PmsXchangeService.WarningType _warning in (_item as PmsXchangeService.WarningsType).Warning)
+                            foreach (PmsXchangeService.WarningType warning in (item as PmsXchangeService.WarningsType).Warning)
                             {
-                                wl.Add(new B2011GetBookingResponse.messageWarning() { message = _warning.Value });
+                                warnings.Add(new B2011GetBookingResponse.messageWarning() { message = warning.Value });
                             }
                         }
-                        if (_item is PmsXchangeService.ErrorsType)
+                        if (item is PmsXchangeService.ErrorsType)
                         {
-                            foreach (PmsXchangeService.ErrorType _error in (_item as PmsXchangeService.ErrorsType).Error)
+                            foreach (PmsXchangeService.ErrorType error in (item as PmsXchangeService.ErrorsType).Error)
                             {
-                                fl.Add(new B2011GetBookingResponse.messageFailure() { message = _error.Value });
+                                failures.Add(new B2011GetBookingResponse.messageFailure() { message = error.Value });
                             }
                         }
                     }
-                    response.warning = wl.ToArray();
-                    response.failure = fl.ToArray();
+                    response.warning = warnings.ToArray();
+                    response.failure = failures.ToArray();
                     // The bookings element is left out entirely when nothing was returned. It is
                     // not sent as an empty list.
                     if (bookings.Any())
@@ -441,39 +441,39 @@ namespace TelvoLor
                 {
                     throw new Exception("No bookingConfirmation found.");
                 }
-                List<PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation> _hotelReservations = new List<PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation>();
+                List<PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation> hotelReservations = new List<PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation>();
                 foreach (B2011ConfirmBookingRequest.messageBookingConfirmationsBookingConfirmation confirmation in request.bookingConfirmations.bookingConfirmation)
                 {
                     // Confirmations that repeat a uniqueId already in the list are skipped, so
                     // only the first status given for each booking is sent.
-                    if (!_hotelReservations.Any(c => c.UniqueID.Any() && c.UniqueID[0].ID == confirmation.uniqueId))
+                    if (!hotelReservations.Any(c => c.UniqueID.Any() && c.UniqueID[0].ID == confirmation.uniqueId))
                     {
-                        PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation _reservation = new PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation();
+                        PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation reservation = new PmsXchangeService.OTA_NotifReportRQNotifDetailsHotelNotifReportHotelReservationsHotelReservation();
                         // Any status other than Create or Modify is reported as Cancel.
                         if (confirmation.status == B2011ConfirmBookingRequest.ActionList.Create)
                         {
-                            _reservation.CreateDateTime = DateTime.Now;
-                            _reservation.ResStatus = "Book";
+                            reservation.CreateDateTime = DateTime.Now;
+                            reservation.ResStatus = "Book";
                         }
                         else if (confirmation.status == B2011ConfirmBookingRequest.ActionList.Modify)
                         {
-                            _reservation.LastModifyDateTime = DateTime.Now;
-                            _reservation.ResStatus = "Modify";
+                            reservation.LastModifyDateTime = DateTime.Now;
+                            reservation.ResStatus = "Modify";
                         }
                         else
                         {
-                            _reservation.LastModifyDateTime = DateTime.Now;
-                            _reservation.ResStatus = "Cancel";
+                            reservation.LastModifyDateTime = DateTime.Now;
+                            reservation.ResStatus = "Cancel";
                         }
-                        _reservation.UniqueID = new PmsXchangeService.UniqueID_Type[1]{ 
+                        reservation.UniqueID = new PmsXchangeService.UniqueID_Type[1]{ 
                             new PmsXchangeService.UniqueID_Type()
                             {
                                 ID = confirmation.uniqueId,
                                 Type = "16"
                             }
                         };
-                        _reservation.ResGlobalInfo = new PmsXchangeService.ResGlobalInfoType();
-                        _reservation.ResGlobalInfo.HotelReservationIDs = new PmsXchangeService.HotelReservationIDsTypeHotelReservationID[1]
+                        reservation.ResGlobalInfo = new PmsXchangeService.ResGlobalInfoType();
+                        reservation.ResGlobalInfo.HotelReservationIDs = new PmsXchangeService.HotelReservationIDsTypeHotelReservationID[1]
                         {
                             new PmsXchangeService.HotelReservationIDsTypeHotelReservationID()
                             {
@@ -481,36 +481,36 @@ namespace TelvoLor
                                 ResID_Type = "14"
                             }
                         };
-                        _hotelReservations.Add(_reservation);
+                        hotelReservations.Add(reservation);
                     }
                 }
-                reservations.HotelReservation = _hotelReservations.ToArray();
+                reservations.HotelReservation = hotelReservations.ToArray();
                 // A SuccessType item is sent together with the reservations as the notification
                 // report.
                 rq.Items = new object[] { new PmsXchangeService.SuccessType() };
-                PmsXchangeService.MessageAcknowledgementType m = proxy.NotifReportRQ(header, rq);
+                PmsXchangeService.MessageAcknowledgementType acknowledgement = proxy.NotifReportRQ(header, rq);
 
-                List<B2011UpdateInventoryResponse.messageWarning> wl = new List<B2011UpdateInventoryResponse.messageWarning>();
-                List<B2011UpdateInventoryResponse.messageFailure> fl = new List<B2011UpdateInventoryResponse.messageFailure>();
-                foreach (object _item in m.Items)
+                List<B2011UpdateInventoryResponse.messageWarning> warnings = new List<B2011UpdateInventoryResponse.messageWarning>();
+                List<B2011UpdateInventoryResponse.messageFailure> failures = new List<B2011UpdateInventoryResponse.messageFailure>();
+                foreach (object item in acknowledgement.Items)
                 {
-                    if (_item is PmsXchangeService.WarningsType)
+                    if (item is PmsXchangeService.WarningsType)
                     {
-                        foreach (PmsXchangeService.WarningType _warning in (_item as PmsXchangeService.WarningsType).Warning)
+                        foreach (PmsXchangeService.WarningType warning in (item as PmsXchangeService.WarningsType).Warning)
                         {
-                            wl.Add(new B2011UpdateInventoryResponse.messageWarning() { message = _warning.Value });
+                            warnings.Add(new B2011UpdateInventoryResponse.messageWarning() { message = warning.Value });
                         }
                     }
-                    if (_item is PmsXchangeService.ErrorsType)
+                    if (item is PmsXchangeService.ErrorsType)
                     {
-                        foreach (PmsXchangeService.ErrorType _error in (_item as PmsXchangeService.ErrorsType).Error)
+                        foreach (PmsXchangeService.ErrorType error in (item as PmsXchangeService.ErrorsType).Error)
                         {
-                            fl.Add(new B2011UpdateInventoryResponse.messageFailure() { message = _error.Value });
+                            failures.Add(new B2011UpdateInventoryResponse.messageFailure() { message = error.Value });
                         }
                     }
                 }
-                response.warning = wl.ToArray();
-                response.failure = fl.ToArray();
+                response.warning = warnings.ToArray();
+                response.failure = failures.ToArray();
             }
             catch (Exception ex)
             {
